@@ -9,10 +9,10 @@ namespace DNCInterface.Tests
     public class CInterfaceAssemblyResolverTests
     {
         // xunit runs a copy of this assembly: the stand-in's folder is found from the original's.
-        static readonly String StandIn = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory,
+        internal static readonly String StandIn = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory,
             "..", "..", "..", "..", "stubs", "NationalInstruments.LabVIEW", "bin"));
         // As the resolver builds it; Mono keeps the backslash in Location.
-        static readonly String HostFile = StandIn + "\\NationalInstruments.LabVIEW.dll";
+        internal static readonly String HostFile = StandIn + "\\NationalInstruments.LabVIEW.dll";
 
         static Assembly Resolve(String folder, String name)
         {
