@@ -17,7 +17,7 @@ namespace DNCCSharp {
             }
         }
 
-        public static Assembly Resolver(Object __unnamed000, ResolveEventArgs args) {
+        public static Assembly Resolver(Object sender, ResolveEventArgs args) {
             Assembly loadedAsm = null;
             try {
                 String name;
